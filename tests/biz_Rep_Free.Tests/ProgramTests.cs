@@ -51,7 +51,8 @@ public class ProgramTests
             Assert.NotNull(stream);
             definition = XDocument.Load(stream);
         }
-        var tables = new Dictionary<string, DataTable> { { "BizData_Header", new BizData().Header }, { "BizData_Detail", new BizData().Detail } };
+        var bizData = new BizData();
+        var tables = new Dictionary<string, DataTable> { { "BizData_Header", bizData.Header }, { "BizData_Detail", bizData.Detail } };
         var dataSets = definition.Descendants().Where(x => x.Name.LocalName == "DataSet").ToList();
         Assert.Equal(tables.Keys.OrderBy(x => x), dataSets.Select(x => (string)x.Attribute("Name")).OrderBy(x => x));
         foreach (XElement dataSet in dataSets)
