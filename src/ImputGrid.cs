@@ -113,13 +113,14 @@ namespace biz_Rep_Free
         // グリッド上でテキストボックスに金額しか入力不可にする処理
         private void dataGridViewTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Control keys such as backspace are also blocked; '-' and '.' are allowed anywhere,
+            // Control keys such as backspace pass; '-' and '.' are allowed anywhere,
             // so text like "1-2" can still reach the cell.
             if (e.KeyChar != '.'
                 && (e.KeyChar < '0' || e.KeyChar > '9')
-                && e.KeyChar != '-')
+                && e.KeyChar != '-'
+                && !char.IsControl(e.KeyChar))
             {
-                //'.', '-', 0～9以外の文字が入力されたらイベントをキャンセルする
+                //'.', '-', 0～9, 制御キー以外の文字が入力されたらイベントをキャンセルする
                 e.Handled = true;
             }
         }

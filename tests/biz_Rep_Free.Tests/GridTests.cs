@@ -62,7 +62,7 @@ public class GridTests
     }
 
     [Fact]
-    public void NumericCellsTakeOnlyDigitsDotAndMinusWithTheImeOff()
+    public void NumericCellsTakeOnlyDigitsDotMinusAndControlKeysWithTheImeOff()
     {
         BizData data;
         var dgv = ShowGrid(out data);
@@ -72,7 +72,7 @@ public class GridTests
             var box = Edit(dgv, column);
             bool numeric = column != "itemNameDataGridViewTextBoxColumn";
             Assert.Equal(numeric ? ImeMode.Disable : ImeMode.Hiragana, dgv.ImeMode);
-            foreach (char key in "7.-a")
+            foreach (char key in "7.-\ba")
             {
                 var e = new KeyPressEventArgs(key);
                 onKeyPress.Invoke(box, new object[] { e });
