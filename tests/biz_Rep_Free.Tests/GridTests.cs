@@ -4,7 +4,7 @@ using biz_Rep_Free;
 using Xunit;
 
 /// <summary>
-/// Job 2: the line-item grid, as WindowMain hosts it, over its BizData Detail table.
+/// The line-item grid, as WindowMain hosts it, over its BizData Detail table.
 /// </summary>
 public class GridTests
 {

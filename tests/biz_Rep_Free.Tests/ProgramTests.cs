@@ -10,7 +10,7 @@ using biz_Rep_Free.Properties;
 using Xunit;
 
 /// <summary>
-/// Jobs 1 and 3 to 8: what the WPF windows rest on, read from the built program.
+/// What the WPF windows rest on, read from the built program.
 /// </summary>
 public class ProgramTests
 {
