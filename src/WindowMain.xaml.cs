@@ -50,7 +50,7 @@ namespace biz_Rep_Free
     {
       var bizData = new BizData();
 
-      //@各データをセット
+      // 各データをセット
       decimal val = SetDetail(ref bizData);
       SetHeader(ref bizData, val, txtEstimateLimit.Text, txtEstDeadLine.Text, txtEstDeliveryArea.Text);
       var dataSource = AddReportDataSource(bizData);
@@ -58,7 +58,7 @@ namespace biz_Rep_Free
       param.Add(new ReportParameter("RepNo", txtReportNo.Text));
 
 
-      //@印刷ボタンクリック
+      // 印刷ボタンクリック
       WindowPreview wndwPreview = new WindowPreview();
       wndwPreview.SetReportData(@"見積書" + txtReportNo.Text, "biz_Rep_Free.Reports.Estimate.rdlc", dataSource, param);
       wndwPreview.ShowDialog();
@@ -193,7 +193,7 @@ namespace biz_Rep_Free
     {
       var bizData = new BizData();
 
-      //@各データをセット
+      // 各データをセット
       decimal val = SetDetail(ref bizData);
       // Delivery has no estimate limit. The delivery date travels in the DeadLine column, so that
       // column means something different on each report.
@@ -203,7 +203,7 @@ namespace biz_Rep_Free
       List<ReportParameter> param = new List<ReportParameter>();
       param.Add(new ReportParameter("RepNo", txtReportNo.Text));
 
-      //@印刷ボタンクリック
+      // 印刷ボタンクリック
       WindowPreview wndwPreview = new WindowPreview();
       wndwPreview.SetReportData(@"納品書" + txtReportNo.Text, "biz_Rep_Free.Reports.Delivery.rdlc", dataSource, param);
       wndwPreview.ShowDialog();
@@ -221,7 +221,7 @@ namespace biz_Rep_Free
     {
       var bizData = new BizData();
 
-      //@各データをセット
+      // 各データをセット
       decimal val = SetDetail(ref bizData);
       // The payment limit also travels in the DeadLine column, and DeliveryArea is left empty.
       SetHeader(ref bizData, val, "", txtPaymentLimit.Text, "");
@@ -230,7 +230,7 @@ namespace biz_Rep_Free
       List<ReportParameter> param = new List<ReportParameter>();
       param.Add(new ReportParameter("RepNo", txtReportNo.Text));
 
-      //@印刷ボタンクリック
+      // 印刷ボタンクリック
       WindowPreview wndwPreview = new WindowPreview();
       wndwPreview.SetReportData(@"請求書" + txtReportNo.Text, "biz_Rep_Free.Reports.Invoice.rdlc", dataSource, param);
       wndwPreview.ShowDialog();
